@@ -107,5 +107,55 @@ namespace SelroTro.Komponenty.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Szuka zlokalizowanego zasobu typu System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap copyCell {
+            get {
+                object obj = ResourceManager.GetObject("copyCell", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Szuka zlokalizowanego zasobu typu System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap copyRow {
+            get {
+                object obj = ResourceManager.GetObject("copyRow", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Szuka zlokalizowanego zasobu typu System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Male_A {
+            get {
+                object obj = ResourceManager.GetObject("Male_A", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Szuka zlokalizowanego zasobu typu System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Srednie_A {
+            get {
+                object obj = ResourceManager.GetObject("Srednie_A", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Szuka zlokalizowanego zasobu typu System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Duze_A {
+            get {
+                object obj = ResourceManager.GetObject("Duze_A", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

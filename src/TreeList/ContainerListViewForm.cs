@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using SelroTro.Komponenty.kListView;
 
 namespace SelroTro.Komponenty.TreeList
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using SelroTro.Komponenty.TreeList;
 
 namespace SelroTro.Komponenty.kListView
 {
@@ -8,7 +9,7 @@ namespace SelroTro.Komponenty.kListView
     {
         public delegate void SaveMethodHandler();
 
-        private kListView grid;
+        private ContainerListView grid;
 
         private SaveMethodHandler Zapisz;
 
@@ -16,12 +17,12 @@ namespace SelroTro.Komponenty.kListView
         /// Only columns flagged WidocznaWKonfiguratorze are listed, each ticked if currently
         /// visible. metodaZapisu may be null to skip saving.
         /// </summary>
-        public FmKonfiguratorKolumn(kListView grid, SaveMethodHandler metodaZapisu)
+        public FmKonfiguratorKolumn(ContainerListView grid, SaveMethodHandler metodaZapisu)
         {
             InitializeComponent();
             this.grid = grid;
             this.Zapisz = metodaZapisu;
-            foreach (kListViewColumnHeader column in grid.Columns)
+            foreach (ContainerListViewColumnHeader column in grid.Columns)
             {
                 if (column.WidocznaWKonfiguratorze)
                 {
@@ -39,7 +40,7 @@ namespace SelroTro.Komponenty.kListView
         private void btWykonaj_Click(object sender, EventArgs e)
         {
             grid.BeginUpdate();
-            foreach(kListViewColumnHeader column in grid.Columns)
+            foreach(ContainerListViewColumnHeader column in grid.Columns)
             {
                 // Columns are matched by header text, so a column is shown if any ticked entry has
                 // its text.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
+using SelroTro.Komponenty.TreeList;
 
 namespace SelroTro.Komponenty.kListView
 {
@@ -20,40 +21,40 @@ namespace SelroTro.Komponenty.kListView
 
          /// <summary>
          /// Returns the first match in collection order, or null when none matches. Cast throws if
-         /// an element is not a kListViewItem.
+         /// an element is not a ContainerListViewItem.
          /// </summary>
-         public static kListViewItem Find(this kListViewItemCollection kolekcja, Func<kListViewItem, bool> func)
+         public static ContainerListViewItem Find(this ContainerListViewItemCollection kolekcja, Func<ContainerListViewItem, bool> func)
          {
-             return kolekcja.Cast<kListViewItem>().Where(item => func(item)).FirstOrDefault();
+             return kolekcja.Cast<ContainerListViewItem>().Where(item => func(item)).FirstOrDefault();
          }
 
          /// <summary>
          /// Returns a new list, empty when nothing matches, so later changes to the collection do
          /// not alter it.
          /// </summary>
-         public static IList<kListViewItem> Where(this kListViewItemCollection kolekcja, Func<kListViewItem, bool> func)
+         public static IList<ContainerListViewItem> Where(this ContainerListViewItemCollection kolekcja, Func<ContainerListViewItem, bool> func)
          {
-             return kolekcja.Cast<kListViewItem>().Where(item => func(item)).ToList();
+             return kolekcja.Cast<ContainerListViewItem>().Where(item => func(item)).ToList();
          }
 
-         public static kListViewItem Find(this kListViewSelectedItemCollection kolekcja, Func<kListViewItem, bool> func)
+         public static ContainerListViewItem Find(this List<ContainerListViewItem> kolekcja, Func<ContainerListViewItem, bool> func)
          {
-             return kolekcja.Cast<kListViewItem>().Where(item => func(item)).FirstOrDefault();
+             return kolekcja.Cast<ContainerListViewItem>().Where(item => func(item)).FirstOrDefault();
          }
 
-         public static IList<kListViewItem> Where(this kListViewSelectedItemCollection kolekcja, Func<kListViewItem, bool> func)
+         public static IList<ContainerListViewItem> Where(this List<ContainerListViewItem> kolekcja, Func<ContainerListViewItem, bool> func)
          {
-             return kolekcja.Cast<kListViewItem>().Where(item => func(item)).ToList();
+             return kolekcja.Cast<ContainerListViewItem>().Where(item => func(item)).ToList();
          }
 
-         public static kListViewColumnHeader Find(this kListViewColumnHeaderCollection kolekcja, Func<kListViewColumnHeader, bool> func)
+         public static ContainerListViewColumnHeader Find(this ContainerListViewColumnHeaderCollection kolekcja, Func<ContainerListViewColumnHeader, bool> func)
          {
-             return kolekcja.Cast<kListViewColumnHeader>().Where(item => func(item)).FirstOrDefault();
+             return kolekcja.Cast<ContainerListViewColumnHeader>().Where(item => func(item)).FirstOrDefault();
          }
 
-         public static IList<kListViewColumnHeader> Where(this kListViewColumnHeaderCollection kolekcja, Func<kListViewColumnHeader, bool> func)
+         public static IList<ContainerListViewColumnHeader> Where(this ContainerListViewColumnHeaderCollection kolekcja, Func<ContainerListViewColumnHeader, bool> func)
          {
-             return kolekcja.Cast<kListViewColumnHeader>().Where(item => func(item)).ToList();
+             return kolekcja.Cast<ContainerListViewColumnHeader>().Where(item => func(item)).ToList();
          }
 
     }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
+using SelroTro.Komponenty.TreeList;
 
 namespace SelroTro.Komponenty.kListView
 {
@@ -29,9 +30,9 @@ namespace SelroTro.Komponenty.kListView
         private const int headerW = 25;
 
         [Category("Behavior")]
-        [Description("kListView na którego ma wpływać ustawienie czcionek.")]
-        [DefaultValue(typeof(kListView), "")]
-        public kListView klist { get; set; }
+        [Description("ContainerListView na którego ma wpływać ustawienie czcionek.")]
+        [DefaultValue(typeof(ContainerListView), "")]
+        public ContainerListView klist { get; set; }
 
 
         public kCzcionki()
@@ -53,8 +54,8 @@ namespace SelroTro.Komponenty.kListView
                 {
                     klist.HeaderHeight -= headerH;
                     klist.DefaultItemHeight -= itemH;
-                    // Throws if any column is not a kListViewColumnHeader.
-                    klist.Columns.Cast<kListViewColumnHeader>().ToList()
+                    // Throws if any column is not a ContainerListViewColumnHeader.
+                    klist.Columns.Cast<ContainerListViewColumnHeader>().ToList()
                         .ForEach(c => c.Width -= headerW);
                 }
                 else if (aktualnyRozmiar == Wielkosc.Duzy)
@@ -62,7 +63,7 @@ namespace SelroTro.Komponenty.kListView
                     // Large to normal spans two steps, so double offsets are removed.
                     klist.HeaderHeight -= headerH * 2;
                     klist.DefaultItemHeight -= itemH * 2;
-                    klist.Columns.Cast<kListViewColumnHeader>().ToList()
+                    klist.Columns.Cast<ContainerListViewColumnHeader>().ToList()
                         .ForEach(c => c.Width -= headerW*2);
                 }
 
@@ -80,14 +81,14 @@ namespace SelroTro.Komponenty.kListView
                 {
                     klist.HeaderHeight += headerH;
                     klist.DefaultItemHeight += itemH;
-                    klist.Columns.Cast<kListViewColumnHeader>().ToList()
+                    klist.Columns.Cast<ContainerListViewColumnHeader>().ToList()
                         .ForEach(c => c.Width += headerW);
                 }
                 else if (aktualnyRozmiar == Wielkosc.Duzy)
                 {
                     klist.HeaderHeight -= headerH;
                     klist.DefaultItemHeight -= itemH;
-                    klist.Columns.Cast<kListViewColumnHeader>().ToList()
+                    klist.Columns.Cast<ContainerListViewColumnHeader>().ToList()
                         .ForEach(c => c.Width -= headerW);
                 }
 
@@ -104,14 +105,14 @@ namespace SelroTro.Komponenty.kListView
                 {
                     klist.HeaderHeight += headerH * 2;
                     klist.DefaultItemHeight += itemH * 2;
-                    klist.Columns.Cast<kListViewColumnHeader>().ToList()
+                    klist.Columns.Cast<ContainerListViewColumnHeader>().ToList()
                         .ForEach(c => c.Width += headerW*2);
                 }
                 else if (aktualnyRozmiar == Wielkosc.Sredni )
                 {
                     klist.HeaderHeight += headerH;
                     klist.DefaultItemHeight += itemH;
-                    klist.Columns.Cast<kListViewColumnHeader>().ToList()
+                    klist.Columns.Cast<ContainerListViewColumnHeader>().ToList()
                         .ForEach(c => c.Width += headerW);
                 }
                 aktualnyRozmiar = Wielkosc.Duzy;

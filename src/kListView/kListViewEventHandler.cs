@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using SelroTro.Komponenty.TreeList;
 
 namespace SelroTro.Komponenty.kListView
 {
@@ -6,5 +7,5 @@ namespace SelroTro.Komponenty.kListView
     /// Handler signature for kListView item events; sender is the raising control, e carries the
     /// item details.
     /// </summary>
-    public delegate void kListViewEventHandler(object sender, kListViewEventArgs e);
+    public delegate void kListViewEventHandler(object sender, ContainerListViewEventArgs e);
 }
