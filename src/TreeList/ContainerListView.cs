@@ -240,6 +240,10 @@ namespace SelroTro.Komponenty.TreeList
         private void Przewin(int wiersz)
         {
             pierwszyWiersz = Math.Max(0, Math.Min(wiersz, VisibleItems.Count - WierszyNaStronie));
+            if (licznikAktualizacji > 0)
+            {
+                return;
+            }
             if (pasekPrzewijania.Value != pierwszyWiersz)
             {
                 pasekPrzewijania.Value = pierwszyWiersz;

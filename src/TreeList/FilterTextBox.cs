@@ -167,6 +167,7 @@ namespace SelroTro.Komponenty.TreeList
             this.EditBox.Size = new System.Drawing.Size(244, 20);
             this.EditBox.TabIndex = 0;
             this.EditBox.TabStop = false;
+            this.EditBox.TextChanged += new System.EventHandler(this.EditBox_TextChanged);
             // 
             // btErase
             // 
