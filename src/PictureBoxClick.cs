@@ -235,10 +235,6 @@ namespace SelroTro.Komponenty
                 // Drawn straight on the screen, not in OnPaint, so any repaint erases it.
                 g.DrawRectangle(new Pen(Color.DarkMagenta, 3), r);
 
-                // This invalidation schedules a repaint of the rectangle, which can wipe the
-                // just-drawn outline.
-                this.Invalidate(r);
-                
                 _obszar_wyczyszczony = false;                
             }
 

@@ -87,6 +87,8 @@ namespace SelroTro.Komponenty
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			// The layers are laid out on the whole button; a partial repaint only clips them.
+			e = new PaintEventArgs(e.Graphics, ClientRectangle);
 			// If the button is focused, draw the button with selected color
 			if (Focused && !mouseOver)
 				e.Graphics.FillRectangle(

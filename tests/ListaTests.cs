@@ -89,7 +89,7 @@ namespace SelroTro.Komponenty.Tests
             Assert.False(a.HasChildren);
             Assert.Equal("a", Widoczne());
             lista.Items.Clear();
-            Assert.Equal(0, lista.Items.Count);
+            Assert.Empty(lista.Items);
             Assert.Empty(lista.VisibleItems);
         }
 
