@@ -225,6 +225,7 @@ namespace SelroTro.Komponenty
             _ostatnio_wybrany_obszar = obszary[0].Lp;
 
             Graphics g = CreateGraphics();
+            Pen pioro = new Pen(Color.DarkMagenta, 3);
             Cursor = System.Windows.Forms.Cursors.Hand;
 
             for (int i = 0; i < obszary.Count; i++)
@@ -233,11 +234,12 @@ namespace SelroTro.Komponenty
                 Rectangle r = new Rectangle(o.X, o.Y, o.Szer, o.Wys);
 
                 // Drawn straight on the screen, not in OnPaint, so any repaint erases it.
-                g.DrawRectangle(new Pen(Color.DarkMagenta, 3), r);
+                g.DrawRectangle(pioro, r);
 
                 _obszar_wyczyszczony = false;                
             }
 
+            pioro.Dispose();
             g.Dispose();
         }
 

@@ -113,5 +113,13 @@ namespace SelroTro.Komponenty
         {
             base.OnPreviewKeyDown(e);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            { chmurka.Dispose(); }
+
+            base.Dispose(disposing);
+        }
     }
 }

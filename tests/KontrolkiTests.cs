@@ -22,6 +22,11 @@ namespace SelroTro.Komponenty.Tests
             public void Klik() => OnClick(EventArgs.Empty);
         }
 
+        private class TestowyPrzycisk : kProgressButton
+        {
+            public void Rysuj(Graphics g, Rectangle obszar) => OnPaint(new PaintEventArgs(g, obszar));
+        }
+
         private class TestowyTextBox : RestrictedTextBox
         {
             public string Tekst(int numer) => Teksty.ZwrocTekst(numer);
@@ -58,8 +63,17 @@ namespace SelroTro.Komponenty.Tests
 
                 pb.Klik(); // nothing highlighted yet
                 pb.Ruch(50, 150); // first move only clears
+                Application.DoEvents();
                 pb.Ruch(50, 150); // second move highlights
                 Assert.True(pb.CzyObszarAktywny);
+                Application.DoEvents();
+                using (var ekran = new Bitmap(1, 1))
+                using (var g = Graphics.FromImage(ekran))
+                {
+                    // The outline on the screen outlives the repaints that follow.
+                    g.CopyFromScreen(pb.PointToScreen(new Point(20, 150)), Point.Empty, new Size(1, 1));
+                    Assert.Equal(Color.DarkMagenta.ToArgb(), ekran.GetPixel(0, 0).ToArgb());
+                }
                 pb.Klik();
                 Assert.Equal(new[] { 7 }, kliki);
 
@@ -115,8 +129,9 @@ namespace SelroTro.Komponenty.Tests
         public void kProgressButton_ProcentIWypelnienie()
         {
             Assert.Equal(0f, new kProgressButton { Value = 5 }.Procent);
-            using (var b = new kProgressButton { Size = new Size(106, 30), Maximum = 120, Value = 60 })
+            using (var b = new TestowyPrzycisk { Size = new Size(106, 30), Maximum = 120, Value = 60 })
             using (var bmp = new Bitmap(106, 30))
+            using (var czesc = new Bitmap(106, 30))
             {
                 Assert.Equal(0.5f, b.Procent);
                 b.DrawToBitmap(bmp, new Rectangle(0, 0, 106, 30));
@@ -126,6 +141,15 @@ namespace SelroTro.Komponenty.Tests
                 Assert.Equal(zielony, bmp.GetPixel(50, 15).ToArgb());
                 for (int x = 54; x < 106; x++)
                     Assert.NotEqual(zielony, bmp.GetPixel(x, 15).ToArgb());
+
+                // Repainting only the right part draws it as the whole button has it.
+                using (var g = Graphics.FromImage(czesc))
+                {
+                    g.SetClip(new Rectangle(60, 0, 46, 30));
+                    b.Rysuj(g, new Rectangle(60, 0, 46, 30));
+                }
+                for (int x = 60; x < 106; x++)
+                    Assert.Equal(bmp.GetPixel(x, 15).ToArgb(), czesc.GetPixel(x, 15).ToArgb());
             }
         }
 

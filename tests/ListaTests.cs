@@ -84,6 +84,18 @@ namespace SelroTro.Komponenty.Tests
             lista.Items.RemoveRange(new List<ContainerListViewItem> { b, c });
             Assert.Equal("a,a1,a2", Widoczne());
             Assert.Null(a.NextItem);
+            Assert.Same(a, lista.FocusedItem);
+
+            lista.Items.Add(x); // x was removed between a and b
+            Assert.Same(x, a.NextItem);
+            Assert.Null(x.NextItem);
+            var y = new ContainerListViewItem("y");
+            lista.Items[1] = y;
+            Assert.Equal("a,a1,a2,y", Widoczne());
+            Assert.Same(y, a.NextItem);
+            Assert.Same(a, y.PreviousItem);
+            Assert.Same(a.ParentItem, y.ParentItem);
+            lista.Items.Remove(y);
 
             a.Items.Clear();
             Assert.False(a.HasChildren);
@@ -316,7 +328,7 @@ namespace SelroTro.Komponenty.Tests
                 kolumny.SetItemChecked(1, false);
                 Znajdz<Button>(fm, "btWykonaj").PerformClick();
             }
-            Assert.Equal(new[] { true, false }, lista.Columns.Cast<ContainerListViewColumnHeader>().Take(2).Select(c => c.Visible));
+            Assert.Equal(new[] { true, false, true }, lista.Columns.Cast<ContainerListViewColumnHeader>().Select(c => c.Visible));
             Assert.Equal(1, zapisy);
         }
 

@@ -58,6 +58,7 @@ namespace SelroTro.Komponenty.PrefiksyWybor
                     ZapiszPrefiksy(sender, e);
                 }
             }
+            okno.Dispose();
         }
         public void WyczyscPrefiksy()
         {

@@ -209,11 +209,9 @@ namespace SelroTro.Komponenty.TreeList
                 owner.CheckedItems.Remove(this);
             }
             owner = v;
-            if (v == null)
-            {
-                layoutIndex = -1;
-            }
-            else if (isChecked && !v.CheckedItems.Contains(this))
+            // LayoutIndex stays until the list lays out again, so RemoveRange can still compare
+            // the rows it has just removed.
+            if (v != null && isChecked && !v.CheckedItems.Contains(this))
             {
                 v.CheckedItems.Add(this);
             }

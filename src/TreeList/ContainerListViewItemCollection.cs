@@ -26,12 +26,17 @@ namespace SelroTro.Komponenty.TreeList
 					throw new ArgumentNullException("value", "Nie mo¿na przypisaæ wartoœci pustej");
 				}
 				// Only a different row is swapped in: the old row loses its owner and the new one
-				// gets this collection's owner. Neighbour and parent links are left unchanged.
+				// gets this collection's owner, the old row's neighbours and its parent.
 				if (value != this.innerList[index])
 				{
 					ContainerListViewItem item = this[index];
 					item.SetOwner((ContainerListView)null);
 					this.innerList[index] = value;
+					value.SetPreviousItem(item.PreviousItem);
+					value.SetNextItem(item.NextItem);
+					if (item.PreviousItem != null) item.PreviousItem.SetNextItem(value);
+					if (item.NextItem != null) item.NextItem.SetPreviousItem(value);
+					value.SetParent(this.parent);
 					value.SetOwner(this.owner);
 				}
 			}
@@ -235,6 +240,9 @@ namespace SelroTro.Komponenty.TreeList
 			{
 				throw new ArgumentNullException("Wartoœæ element nie mo¿e byæ pusta.");
 			}
+			// Links left from an earlier list are dropped; the branches below set the new ones.
+			item.SetPreviousItem((ContainerListViewItem)null);
+			item.SetNextItem((ContainerListViewItem)null);
 			// Prepending: the old first row becomes the new row's successor; the new row keeps no
 			// predecessor.
 			if (this.innerList.Count != 0 && index == 0)
@@ -254,8 +262,7 @@ namespace SelroTro.Komponenty.TreeList
 				containerListViewItems2.SetNextItem(item);
 				containerListViewItems3.SetPreviousItem(item);
 			}
-			// Appending: only the old last row is linked; the new row keeps whatever NextItem it
-			// already had.
+			// Appending: the old last row is linked; the new row has no NextItem.
 			if (this.innerList.Count != 0 && this.innerList.Count == index)
 			{
 				ContainerListViewItem containerListViewItems4 = this.innerList[index - 1] as ContainerListViewItem;
@@ -407,8 +414,8 @@ namespace SelroTro.Komponenty.TreeList
 
 		/// <summary>
 		/// Sorts with the given comparer, or StandardSortComparer when none is given, then rebuilds
-		/// the Previous/Next chain in the new order. Any exception is swallowed, so a failing
-		/// comparer can leave the rows in a partial order.
+		/// the Previous/Next chain in the new order. An exception from the comparer reaches the
+		/// caller, and the rows may be left in a partial order.
 		/// </summary>
 		public void Sort(IComparer comparer, bool recursiveSort)
 		{
@@ -452,6 +459,7 @@ namespace SelroTro.Komponenty.TreeList
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
@@ -487,12 +495,11 @@ namespace SelroTro.Komponenty.TreeList
 		}
 
 		/// <summary>
-		/// Removes the row directly from the list, skipping the unlinking and owner reset done by
-		/// Remove.
+		/// Removes the row at index as Remove does, unlinking it and resetting its owner.
 		/// </summary>
 		void System.Collections.IList.RemoveAt(int index)
 		{
-			this.innerList.RemoveAt(index);
+			this.Remove(this[index]);
 		}
 
 		bool System.Collections.IList.IsFixedSize
@@ -531,8 +538,7 @@ namespace SelroTro.Komponenty.TreeList
 
 		void System.Collections.ICollection.CopyTo(Array array, int index)
 		{
-			// Throws InvalidCastException unless the array is a ContainerListViewItem[].
-			this.CopyTo((ContainerListViewItem[])array, index);
+			this.innerList.CopyTo(array, index);
 		}
 
 		object System.Collections.ICollection.SyncRoot

@@ -36,28 +36,28 @@ namespace SelroTro.Komponenty.TreeList
             if (nazwa.Contains("cs"))
             {
                 this.lab.Text = "Konfigurátor sloupců";
-                this.Name = "Konfigurátor sloupců";
+                this.Text = "Konfigurátor sloupců";
                 this.butAnuluj.Text = "Zrušit";
                 this.butWykonaj.Text = "Provést";
             }
             else if (nazwa.Contains("en"))
             {
                 this.lab.Text = "Column visibility";
-                this.Name = " Column configurator";
+                this.Text = " Column configurator";
                 this.butAnuluj.Text = "Cancel";
                 this.butWykonaj.Text = "Execute";
             }
             else if(nazwa.Contains("de"))
             {
                 this.lab.Text = "Spaltensicht";
-                this.Name = "Spaltenkonfiguration";
+                this.Text = "Spaltenkonfiguration";
                 this.butAnuluj.Text = "Löschen";
                 this.butWykonaj.Text = "Ausführen";
             }
             else
             {
                 this.lab.Text = "Widoczność kolumn";
-                this.Name = "Konfigurator kolumn";
+                this.Text = "Konfigurator kolumn";
                 this.butAnuluj.Text = "Anuluj";
                 this.butWykonaj.Text = "Wykonaj";
             }

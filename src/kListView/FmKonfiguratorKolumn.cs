@@ -42,6 +42,8 @@ namespace SelroTro.Komponenty.kListView
             grid.BeginUpdate();
             foreach(ContainerListViewColumnHeader column in grid.Columns)
             {
+                // A column not listed in the dialog keeps its Visible.
+                if (!column.WidocznaWKonfiguratorze) continue;
                 // Columns are matched by header text, so a column is shown if any ticked entry has
                 // its text.
                 if (clbKolumny.CheckedItems.Contains(column.Text)) column.Visible = true;
